@@ -88,13 +88,13 @@ namespace UrlMailReciever.Tests
 		[Fact]
 		public void AddSkipsItemsThatShareAnAddress()
 		{
-			CUrlList zList = List( Item( "A" , "a" , "" , "x" ) , Item( "B" , "b" , "" , "" ) );
+			CUrlItem zA = Item( "A" , "a" , "" , "x" );
+			CUrlItem zB = Item( "B" , "b" , "" , "" );
 			CUrlItem zNoAddress = Item( "D" , "" , "" , "" );
 			CUrlItem zNew = Item( "F" , "d" , "" , "" );
+			CUrlList zList = List( zA , zB );
 			zList.Add( List( Item( "C" , "" , "x" , "" ) , zNoAddress , Item( "E" , "c" , "" , "b" ) , zNew ) );
-			Assert.Equal( new CUrlItem[]{ zList.items[0] , zList.items[1] , zNoAddress , zNew } , zList.items );
-			Assert.Equal( "A" , zList.items[0].zName );
-			Assert.Equal( "B" , zList.items[1].zName );
+			Assert.Equal( new CUrlItem[]{ zA , zB , zNoAddress , zNew } , zList.items );
 		}
 	}
 }
