@@ -66,7 +66,7 @@ namespace UrlMailReciever
 
 		private void buttonMail_Click(object sender, EventArgs e)
 		{
-			new Mail().ShowDialog(this);
+			using( Mail zMail = new Mail() ){ zMail.ShowDialog(this); }
 		}
 
 		protected override void Dispose( bool bIsDisposing )

@@ -178,8 +178,8 @@ namespace UrlMailReciever
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
 			// Shown modally with this form as owner, so the terms form stays open but blocked
-			// until the main window closes; only then does Close run and the form end.
-			new Main().ShowDialog(this);
+			// until the main window closes; the main window is then disposed, and Close ends this form.
+			using( Main zMain = new Main() ){ zMain.ShowDialog(this); }
 			//利用規約画面のクローズ
 			Close();
 		}
