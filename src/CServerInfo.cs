@@ -35,11 +35,11 @@ namespace UrlMailReciever
 
 		static public CServerInfo GetFromXML()
 		{
-			CServerInfo	zInfo = Module1.he( "Mail.xml" );
+			CServerInfo	zInfo = Module1.ReadServerInfo( "Mail.xml" );
 			if( zInfo.bFLG ){
-				zInfo.zServerName = Module1.hb( zInfo.zServerName , "UrlMailReciever" );
-				zInfo.zUserName = Module1.hb( zInfo.zUserName , "UrlMailReciever" );
-				zInfo.zPassword = Module1.hb( zInfo.zPassword , "UrlMailReciever" );
+				zInfo.zServerName = Module1.Decrypt( zInfo.zServerName , "UrlMailReciever" );
+				zInfo.zUserName = Module1.Decrypt( zInfo.zUserName , "UrlMailReciever" );
+				zInfo.zPassword = Module1.Decrypt( zInfo.zPassword , "UrlMailReciever" );
 				zInfo.bFLG = false;
 			}else{ // 新規作成
 				CServerInfo.PutToXML( zInfo );
@@ -48,20 +48,20 @@ namespace UrlMailReciever
 		}
 
 		/// <summary>
-		/// Changes the caller's object in place. Only while hf runs do the three string fields hold
-		/// ha results and bFLG read true. Afterwards they go back through hb and bFLG is false. The
-		/// port, times and switches are stored as they are.
+		/// Changes the caller's object in place. Only while WriteServerInfo runs do the three string
+		/// fields hold Encrypt results and bFLG read true. Afterwards they go back through Decrypt and
+		/// bFLG is false. The port, times and switches are stored as they are.
 		/// </summary>
 		static public void PutToXML( CServerInfo zInfo )
 		{
-			zInfo.zServerName = Module1.ha( zInfo.zServerName , "UrlMailReciever" );
-			zInfo.zUserName = Module1.ha( zInfo.zUserName , "UrlMailReciever" );
-			zInfo.zPassword = Module1.ha( zInfo.zPassword , "UrlMailReciever" );
+			zInfo.zServerName = Module1.Encrypt( zInfo.zServerName , "UrlMailReciever" );
+			zInfo.zUserName = Module1.Encrypt( zInfo.zUserName , "UrlMailReciever" );
+			zInfo.zPassword = Module1.Encrypt( zInfo.zPassword , "UrlMailReciever" );
 			zInfo.bFLG = true;
-			Module1.hf( zInfo , "Mail.xml" );
-			zInfo.zServerName = Module1.hb( zInfo.zServerName , "UrlMailReciever" );
-			zInfo.zUserName = Module1.hb( zInfo.zUserName , "UrlMailReciever" );
-			zInfo.zPassword = Module1.hb( zInfo.zPassword , "UrlMailReciever" );
+			Module1.WriteServerInfo( zInfo , "Mail.xml" );
+			zInfo.zServerName = Module1.Decrypt( zInfo.zServerName , "UrlMailReciever" );
+			zInfo.zUserName = Module1.Decrypt( zInfo.zUserName , "UrlMailReciever" );
+			zInfo.zPassword = Module1.Decrypt( zInfo.zPassword , "UrlMailReciever" );
 			zInfo.bFLG = false;
 		}
 	}

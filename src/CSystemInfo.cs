@@ -24,15 +24,15 @@ namespace UrlMailReciever
 		}
 
 		/// <summary>
-		/// A file read with bFLG false skips the hb pass and is written straight back through
+		/// A file read with bFLG false skips the Decrypt pass and is written straight back through
 		/// PutToXML.
 		/// </summary>
 		static public CSystemInfo GetFromXML()
 		{
-			CSystemInfo	zInfo = Module1.hc("System.xml");
+			CSystemInfo	zInfo = Module1.ReadSystemInfo("System.xml");
 			if( zInfo.bFLG ){
-				zInfo.zStrOtherUrl = Module1.hb( zInfo.zStrOtherUrl , "UrlMailReciever" );
-				zInfo.zStrOtherUrlName = Module1.hb( zInfo.zStrOtherUrlName , "UrlMailReciever" );
+				zInfo.zStrOtherUrl = Module1.Decrypt( zInfo.zStrOtherUrl , "UrlMailReciever" );
+				zInfo.zStrOtherUrlName = Module1.Decrypt( zInfo.zStrOtherUrlName , "UrlMailReciever" );
 				zInfo.bFLG = false;
 			}else{ // 新規作成
 				CSystemInfo.PutToXML( zInfo );
@@ -42,12 +42,12 @@ namespace UrlMailReciever
 
 		static public void PutToXML( CSystemInfo zInfo )
 		{
-			zInfo.zStrOtherUrl = Module1.ha( zInfo.zStrOtherUrl , "UrlMailReciever" );
-			zInfo.zStrOtherUrlName = Module1.ha(zInfo.zStrOtherUrlName , "UrlMailReciever" );
+			zInfo.zStrOtherUrl = Module1.Encrypt( zInfo.zStrOtherUrl , "UrlMailReciever" );
+			zInfo.zStrOtherUrlName = Module1.Encrypt(zInfo.zStrOtherUrlName , "UrlMailReciever" );
 			zInfo.bFLG = true;
-			Module1.hd( zInfo , "System.xml" );
-			zInfo.zStrOtherUrl = Module1.hb( zInfo.zStrOtherUrl , "UrlMailReciever" );
-			zInfo.zStrOtherUrlName = Module1.hb(zInfo.zStrOtherUrlName , "UrlMailReciever" );
+			Module1.WriteSystemInfo( zInfo , "System.xml" );
+			zInfo.zStrOtherUrl = Module1.Decrypt( zInfo.zStrOtherUrl , "UrlMailReciever" );
+			zInfo.zStrOtherUrlName = Module1.Decrypt(zInfo.zStrOtherUrlName , "UrlMailReciever" );
 			zInfo.bFLG = false;
 		}
 	}

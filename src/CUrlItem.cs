@@ -5,7 +5,8 @@ namespace UrlMailReciever
 {
 	/// <summary>
 	/// Every string starts as "" rather than null. Add reads Length on the three address fields,
-	/// and CUrlList passes every string field through ha and hb. bDelAfterDone starts as true.
+	/// and CUrlList passes every string field through Encrypt and Decrypt. bDelAfterDone starts as
+	/// true.
 	/// </summary>
 	public class CUrlItem
 	{

@@ -142,44 +142,44 @@ namespace UrlMailReciever
 		static public CUrlList GetFromXML( [MarshalAs(UnmanagedType.U1)] bool bUsr )
 		{
 			CUrlList zList;
-			if( bUsr ) zList = Module1.hg( "Url.xml" );
-			else zList = Module1.hg( "Sys.xml" );
+			if( bUsr ) zList = Module1.ReadUrlList( "Url.xml" );
+			else zList = Module1.ReadUrlList( "Sys.xml" );
 			int i;
 			for( i = 0 ; i < zList.items.Length ; i++ ){
-				// An empty name takes the address before either field goes through hb, so both
-				// then get the same hb treatment.
+				// An empty name takes the address before either field goes through Decrypt, so both
+				// then get the same Decrypt treatment.
 				if( zList.items[i].zName.Length == 0 ){
 					zList.items[i].zName = zList.items[i].zAddress;
 				}
-				// bFLG belongs to the whole list, so every item either goes through hb or none
+				// bFLG belongs to the whole list, so every item either goes through Decrypt or none
 				// does.
 				if( zList.bFLG ){
-					zList.items[i].zName = Module1.hb( zList.items[i].zName , "UrlMailReciever" );
-					zList.items[i].zAddress = Module1.hb( zList.items[i].zAddress , "UrlMailReciever" );
-					zList.items[i].zAddress2 = Module1.hb( zList.items[i].zAddress2 , "UrlMailReciever" );
-					zList.items[i].zAddress3 = Module1.hb( zList.items[i].zAddress3 , "UrlMailReciever" );
-					zList.items[i].zPattern1 = Module1.hb( zList.items[i].zPattern1 , "UrlMailReciever" );
-					zList.items[i].zPattern2 = Module1.hb( zList.items[i].zPattern2 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern1 = Module1.hb( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern2 = Module1.hb( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern3 = Module1.hb( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern4 = Module1.hb( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern5 = Module1.hb( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
-					zList.items[i].zSkipPattern6 = Module1.hb( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
-					zList.items[i].zPausePattern1 = Module1.hb( zList.items[i].zPausePattern1 , "UrlMailReciever" );
-					zList.items[i].zPausePattern2 = Module1.hb( zList.items[i].zPausePattern2 , "UrlMailReciever" );
-					zList.items[i].zPausePattern3 = Module1.hb( zList.items[i].zPausePattern3 , "UrlMailReciever" );
-					zList.items[i].zPausePattern4 = Module1.hb( zList.items[i].zPausePattern4 , "UrlMailReciever" );
-					zList.items[i].zPausePattern5 = Module1.hb( zList.items[i].zPausePattern5 , "UrlMailReciever" );
-					zList.items[i].zPausePattern6 = Module1.hb( zList.items[i].zPausePattern6 , "UrlMailReciever" );
-					zList.items[i].zUrl = Module1.hb( zList.items[i].zUrl , "UrlMailReciever" );
+					zList.items[i].zName = Module1.Decrypt( zList.items[i].zName , "UrlMailReciever" );
+					zList.items[i].zAddress = Module1.Decrypt( zList.items[i].zAddress , "UrlMailReciever" );
+					zList.items[i].zAddress2 = Module1.Decrypt( zList.items[i].zAddress2 , "UrlMailReciever" );
+					zList.items[i].zAddress3 = Module1.Decrypt( zList.items[i].zAddress3 , "UrlMailReciever" );
+					zList.items[i].zPattern1 = Module1.Decrypt( zList.items[i].zPattern1 , "UrlMailReciever" );
+					zList.items[i].zPattern2 = Module1.Decrypt( zList.items[i].zPattern2 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern1 = Module1.Decrypt( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern2 = Module1.Decrypt( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern3 = Module1.Decrypt( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern4 = Module1.Decrypt( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern5 = Module1.Decrypt( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
+					zList.items[i].zSkipPattern6 = Module1.Decrypt( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
+					zList.items[i].zPausePattern1 = Module1.Decrypt( zList.items[i].zPausePattern1 , "UrlMailReciever" );
+					zList.items[i].zPausePattern2 = Module1.Decrypt( zList.items[i].zPausePattern2 , "UrlMailReciever" );
+					zList.items[i].zPausePattern3 = Module1.Decrypt( zList.items[i].zPausePattern3 , "UrlMailReciever" );
+					zList.items[i].zPausePattern4 = Module1.Decrypt( zList.items[i].zPausePattern4 , "UrlMailReciever" );
+					zList.items[i].zPausePattern5 = Module1.Decrypt( zList.items[i].zPausePattern5 , "UrlMailReciever" );
+					zList.items[i].zPausePattern6 = Module1.Decrypt( zList.items[i].zPausePattern6 , "UrlMailReciever" );
+					zList.items[i].zUrl = Module1.Decrypt( zList.items[i].zUrl , "UrlMailReciever" );
 				}
 			}
 			if( zList.bFLG ){
 				zList.bFLG = false;
 			}else{
 				// Only the Url.xml list is written back. A Sys.xml list read with bFLG false is
-				// returned without hb and without being saved.
+				// returned without Decrypt and without being saved.
 				if( bUsr ) CUrlList.PutToXML( zList );
 			}
 			return zList;
@@ -187,56 +187,57 @@ namespace UrlMailReciever
 
 		/// <summary>
 		/// Always writes Url.xml, including for a list that was read from Sys.xml. Like the other
-		/// classes, it changes the items in place and restores them through hb after hh.
+		/// classes, it changes the items in place and restores them through Decrypt after
+		/// WriteUrlList.
 		/// </summary>
 		static public void PutToXML( CUrlList zList )
 		{
 			int i;
 			for( i = 0 ; i < zList.items.Length ; i++ ){
-				zList.items[i].zName = Module1.ha( zList.items[i].zName , "UrlMailReciever" );
-				zList.items[i].zAddress = Module1.ha( zList.items[i].zAddress , "UrlMailReciever" );
-				zList.items[i].zAddress2 = Module1.ha( zList.items[i].zAddress2 , "UrlMailReciever" );
-				zList.items[i].zAddress3 = Module1.ha( zList.items[i].zAddress3 , "UrlMailReciever" );
-				zList.items[i].zPattern1 = Module1.ha( zList.items[i].zPattern1 , "UrlMailReciever" );
-				zList.items[i].zPattern2 = Module1.ha( zList.items[i].zPattern2 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern1 = Module1.ha( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern2 = Module1.ha( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern3 = Module1.ha( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern4 = Module1.ha( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern5 = Module1.ha( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern6 = Module1.ha( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
-				zList.items[i].zPausePattern1 = Module1.ha( zList.items[i].zPausePattern1 , "UrlMailReciever" );
-				zList.items[i].zPausePattern2 = Module1.ha( zList.items[i].zPausePattern2 , "UrlMailReciever" );
-				zList.items[i].zPausePattern3 = Module1.ha( zList.items[i].zPausePattern3 , "UrlMailReciever" );
-				zList.items[i].zPausePattern4 = Module1.ha( zList.items[i].zPausePattern4 , "UrlMailReciever" );
-				zList.items[i].zPausePattern5 = Module1.ha( zList.items[i].zPausePattern5 , "UrlMailReciever" );
-				zList.items[i].zPausePattern6 = Module1.ha( zList.items[i].zPausePattern6 , "UrlMailReciever" );
-				zList.items[i].zUrl = Module1.ha( zList.items[i].zUrl , "UrlMailReciever" );
+				zList.items[i].zName = Module1.Encrypt( zList.items[i].zName , "UrlMailReciever" );
+				zList.items[i].zAddress = Module1.Encrypt( zList.items[i].zAddress , "UrlMailReciever" );
+				zList.items[i].zAddress2 = Module1.Encrypt( zList.items[i].zAddress2 , "UrlMailReciever" );
+				zList.items[i].zAddress3 = Module1.Encrypt( zList.items[i].zAddress3 , "UrlMailReciever" );
+				zList.items[i].zPattern1 = Module1.Encrypt( zList.items[i].zPattern1 , "UrlMailReciever" );
+				zList.items[i].zPattern2 = Module1.Encrypt( zList.items[i].zPattern2 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern1 = Module1.Encrypt( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern2 = Module1.Encrypt( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern3 = Module1.Encrypt( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern4 = Module1.Encrypt( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern5 = Module1.Encrypt( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern6 = Module1.Encrypt( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
+				zList.items[i].zPausePattern1 = Module1.Encrypt( zList.items[i].zPausePattern1 , "UrlMailReciever" );
+				zList.items[i].zPausePattern2 = Module1.Encrypt( zList.items[i].zPausePattern2 , "UrlMailReciever" );
+				zList.items[i].zPausePattern3 = Module1.Encrypt( zList.items[i].zPausePattern3 , "UrlMailReciever" );
+				zList.items[i].zPausePattern4 = Module1.Encrypt( zList.items[i].zPausePattern4 , "UrlMailReciever" );
+				zList.items[i].zPausePattern5 = Module1.Encrypt( zList.items[i].zPausePattern5 , "UrlMailReciever" );
+				zList.items[i].zPausePattern6 = Module1.Encrypt( zList.items[i].zPausePattern6 , "UrlMailReciever" );
+				zList.items[i].zUrl = Module1.Encrypt( zList.items[i].zUrl , "UrlMailReciever" );
 				// bFLG is set only inside the loop, so a list with no items is saved with bFLG
 				// false, and the next GetFromXML writes it again.
 				zList.bFLG = true;
 			}
-			Module1.hh( zList , "Url.xml" );
+			Module1.WriteUrlList( zList , "Url.xml" );
 			for( i = 0 ; i < zList.items.Length ; i++ ){
-				zList.items[i].zName = Module1.hb( zList.items[i].zName , "UrlMailReciever" );
-				zList.items[i].zAddress = Module1.hb( zList.items[i].zAddress , "UrlMailReciever" );
-				zList.items[i].zAddress2 = Module1.hb( zList.items[i].zAddress2 , "UrlMailReciever" );
-				zList.items[i].zAddress3 = Module1.hb( zList.items[i].zAddress3 , "UrlMailReciever" );
-				zList.items[i].zPattern1 = Module1.hb( zList.items[i].zPattern1 , "UrlMailReciever" );
-				zList.items[i].zPattern2 = Module1.hb( zList.items[i].zPattern2 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern1 = Module1.hb( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern2 = Module1.hb( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern3 = Module1.hb( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern4 = Module1.hb( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern5 = Module1.hb( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
-				zList.items[i].zSkipPattern6 = Module1.hb( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
-				zList.items[i].zPausePattern1 = Module1.hb( zList.items[i].zPausePattern1 , "UrlMailReciever" );
-				zList.items[i].zPausePattern2 = Module1.hb( zList.items[i].zPausePattern2 , "UrlMailReciever" );
-				zList.items[i].zPausePattern3 = Module1.hb( zList.items[i].zPausePattern3 , "UrlMailReciever" );
-				zList.items[i].zPausePattern4 = Module1.hb( zList.items[i].zPausePattern4 , "UrlMailReciever" );
-				zList.items[i].zPausePattern5 = Module1.hb( zList.items[i].zPausePattern5 , "UrlMailReciever" );
-				zList.items[i].zPausePattern6 = Module1.hb( zList.items[i].zPausePattern6 , "UrlMailReciever" );
-				zList.items[i].zUrl = Module1.hb( zList.items[i].zUrl , "UrlMailReciever" );
+				zList.items[i].zName = Module1.Decrypt( zList.items[i].zName , "UrlMailReciever" );
+				zList.items[i].zAddress = Module1.Decrypt( zList.items[i].zAddress , "UrlMailReciever" );
+				zList.items[i].zAddress2 = Module1.Decrypt( zList.items[i].zAddress2 , "UrlMailReciever" );
+				zList.items[i].zAddress3 = Module1.Decrypt( zList.items[i].zAddress3 , "UrlMailReciever" );
+				zList.items[i].zPattern1 = Module1.Decrypt( zList.items[i].zPattern1 , "UrlMailReciever" );
+				zList.items[i].zPattern2 = Module1.Decrypt( zList.items[i].zPattern2 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern1 = Module1.Decrypt( zList.items[i].zSkipPattern1 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern2 = Module1.Decrypt( zList.items[i].zSkipPattern2 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern3 = Module1.Decrypt( zList.items[i].zSkipPattern3 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern4 = Module1.Decrypt( zList.items[i].zSkipPattern4 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern5 = Module1.Decrypt( zList.items[i].zSkipPattern5 , "UrlMailReciever" );
+				zList.items[i].zSkipPattern6 = Module1.Decrypt( zList.items[i].zSkipPattern6 , "UrlMailReciever" );
+				zList.items[i].zPausePattern1 = Module1.Decrypt( zList.items[i].zPausePattern1 , "UrlMailReciever" );
+				zList.items[i].zPausePattern2 = Module1.Decrypt( zList.items[i].zPausePattern2 , "UrlMailReciever" );
+				zList.items[i].zPausePattern3 = Module1.Decrypt( zList.items[i].zPausePattern3 , "UrlMailReciever" );
+				zList.items[i].zPausePattern4 = Module1.Decrypt( zList.items[i].zPausePattern4 , "UrlMailReciever" );
+				zList.items[i].zPausePattern5 = Module1.Decrypt( zList.items[i].zPausePattern5 , "UrlMailReciever" );
+				zList.items[i].zPausePattern6 = Module1.Decrypt( zList.items[i].zPausePattern6 , "UrlMailReciever" );
+				zList.items[i].zUrl = Module1.Decrypt( zList.items[i].zUrl , "UrlMailReciever" );
 				zList.bFLG = false;
 			}
 		}

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace UrlMailReciever
 {
 	/// <summary>
-	/// The settings store: ha and hb encrypt and decrypt the settings strings, the other members
+	/// The settings store: Encrypt and Decrypt handle the settings strings, the other members
 	/// read and write the settings classes as XML files in the working folder. A file that does
 	/// not exist reads as a new object, whose bFLG is false.
 	/// </summary>
@@ -23,7 +23,7 @@ namespace UrlMailReciever
 		/// <summary>
 		/// AES keyed from zKey, written as Base64. An empty string stays empty.
 		/// </summary>
-		static public string ha( string zText , string zKey )
+		static public string Encrypt( string zText , string zKey )
 		{
 			if( zText.Length == 0 ) return zText;
 			byte[] bData = Encoding.UTF8.GetBytes( zText );
@@ -32,7 +32,7 @@ namespace UrlMailReciever
 			}
 		}
 
-		static public string hb( string zText , string zKey )
+		static public string Decrypt( string zText , string zKey )
 		{
 			if( zText.Length == 0 ) return zText;
 			byte[] bData = Convert.FromBase64String( zText );
@@ -50,12 +50,12 @@ namespace UrlMailReciever
 			return zAes;
 		}
 
-		static public CSystemInfo hc( string zFile ){ return Module1.ReadXml<CSystemInfo>( zFile ); }
-		static public void hd( CSystemInfo zInfo , string zFile ){ Module1.WriteXml( zInfo , zFile ); }
-		static public CServerInfo he( string zFile ){ return Module1.ReadXml<CServerInfo>( zFile ); }
-		static public void hf( CServerInfo zInfo , string zFile ){ Module1.WriteXml( zInfo , zFile ); }
-		static public CUrlList hg( string zFile ){ return Module1.ReadXml<CUrlList>( zFile ); }
-		static public void hh( CUrlList zList , string zFile ){ Module1.WriteXml( zList , zFile ); }
+		static public CSystemInfo ReadSystemInfo( string zFile ){ return Module1.ReadXml<CSystemInfo>( zFile ); }
+		static public void WriteSystemInfo( CSystemInfo zInfo , string zFile ){ Module1.WriteXml( zInfo , zFile ); }
+		static public CServerInfo ReadServerInfo( string zFile ){ return Module1.ReadXml<CServerInfo>( zFile ); }
+		static public void WriteServerInfo( CServerInfo zInfo , string zFile ){ Module1.WriteXml( zInfo , zFile ); }
+		static public CUrlList ReadUrlList( string zFile ){ return Module1.ReadXml<CUrlList>( zFile ); }
+		static public void WriteUrlList( CUrlList zList , string zFile ){ Module1.WriteXml( zList , zFile ); }
 
 		static private T ReadXml<T>( string zFile ) where T : new()
 		{
