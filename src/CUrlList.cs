@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using System.Runtime.InteropServices;
 
 namespace UrlMailReciever
 {
@@ -139,7 +138,7 @@ namespace UrlMailReciever
 		/// <summary>
 		/// bUsr selects Url.xml when true and Sys.xml when false.
 		/// </summary>
-		static public CUrlList GetFromXML( [MarshalAs(UnmanagedType.U1)] bool bUsr )
+		static public CUrlList GetFromXML( bool bUsr )
 		{
 			CUrlList zList;
 			if( bUsr ) zList = Module1.ReadUrlList( "Url.xml" );

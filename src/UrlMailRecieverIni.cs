@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Drawing.Printing;
-using Microsoft.VisualBasic;
 namespace UrlMailReciever
 {
 	public class UrlMailRecieverIni : System.Windows.Forms.Form
