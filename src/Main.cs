@@ -89,10 +89,9 @@ namespace UrlMailReciever
 		}
 		private void DisposeComponents()
 		{
-			System.ComponentModel.Container icontainer = this.components;
-			if (icontainer != null)
+			if (this.components != null)
 			{
-				icontainer.Dispose();
+				this.components.Dispose();
 			}
 		}
 

@@ -40,7 +40,7 @@ namespace UrlMailReciever
 		{
             if (components != null)
             {
-                ((IDisposable)components).Dispose();
+                components.Dispose();
             }
 		}
 		//フォーム自身のDisposeを行いコンポーネントの一覧をクリーンアップする
