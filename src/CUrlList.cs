@@ -20,13 +20,13 @@ namespace UrlMailReciever
 
 		/// <summary>
 		/// Appends the items of zList that share no address with any item already here, keeping
-		/// zList's order. Example: 3 items here and 4 in zList, one of them matching, gives zLen 3;
-		/// the array grows to 6 and the new items fill slots 3 to 5.
+		/// zList's order. Example: 3 items here and 4 in zList, one of them matching, gives iNewCount
+		/// 3; the array grows to 6 and the new items fill slots 3 to 5.
 		/// </summary>
 		public void Add( CUrlList zList )
 		{
 			int i;
-			int j,zLen = 0,zAdded;
+			int j,iNewCount = 0,iOldCount;
 			for( i = 0 ; i < zList.items.Length ; i++ ){
 				for( j = 0 ; j < this.items.Length ; j++ ){
 
@@ -72,22 +72,22 @@ namespace UrlMailReciever
 				}
 				// j reaching the end means no existing item matched, so this item will be
 				// appended.
-				if( j >= this.items.Length ) zLen++;
+				if( j >= this.items.Length ) iNewCount++;
 			}
 			
-			zAdded = this.items.Length;
-			// Array.Resize allocates a new array and copies the old items. The zLen new slots stay
-			// null until the loop below fills them.
-			System.Array.Resize( ref this.items , zAdded + zLen );
+			iOldCount = this.items.Length;
+			// Array.Resize allocates a new array and copies the old items. The iNewCount new slots
+			// stay null until the loop below fills them.
+			System.Array.Resize( ref this.items , iOldCount + iNewCount );
 
 			// j is the next free slot and starts just past the items that were here before the
 			// call.
-			for( i = 0 , j = zAdded ; i < zList.items.Length ; i++ ){
+			for( i = 0 , j = iOldCount ; i < zList.items.Length ; i++ ){
 				int k;
-				// Only the zAdded original items are compared, never items appended earlier in
+				// Only the iOldCount original items are compared, never items appended earlier in
 				// this loop. Two matching items inside zList are both appended, and the counting
 				// pass applies the same rule, so every new slot gets filled.
-				for( k = 0 ; k < zAdded ; k++ ){
+				for( k = 0 ; k < iOldCount ; k++ ){
 					if(
 						zList.items[i].zAddress.Length > 0 &&
 						this.items[k].zAddress.Length > 0 &&
@@ -126,7 +126,7 @@ namespace UrlMailReciever
 						string.Compare( zList.items[i].zAddress3 , ( this.items[k].zAddress3 ) ) == 0
 					) break;
 				}
-				if( k >= zAdded ){
+				if( k >= iOldCount ){
 					// The item object itself is stored, so zList and this list share it
 					// afterwards.
 					this.items[j++] = zList.items[i];
